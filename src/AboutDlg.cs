@@ -23,7 +23,7 @@ namespace SAS.Tasks.TaskStats
             // 
             this.lblAbout.Location = new Point(12, 12);
             this.lblAbout.Name = "lblAbout";
-            this.lblAbout.Size = new Size(360, 80);
+            this.lblAbout.Size = new Size(360, 95);
             this.lblAbout.Text = String.Format("{0}\nVersion {1}\n\nLists the tasks of each process flow in the project, " +
                 "with run time, who changed them, dates and errors, and creates a report of them.",
                 title, Assembly.GetExecutingAssembly().GetName().Version);
@@ -31,7 +31,7 @@ namespace SAS.Tasks.TaskStats
             // btnOK
             // 
             this.btnOK.DialogResult = DialogResult.OK;
-            this.btnOK.Location = new Point(297, 100);
+            this.btnOK.Location = new Point(297, 115);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(75, 23);
             this.btnOK.Text = "OK";
@@ -39,7 +39,7 @@ namespace SAS.Tasks.TaskStats
             // AboutDlg
             // 
             this.AcceptButton = this.btnOK;
-            this.ClientSize = new Size(384, 135);
+            this.ClientSize = new Size(384, 150);
             this.Controls.Add(this.lblAbout);
             this.Controls.Add(this.btnOK);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

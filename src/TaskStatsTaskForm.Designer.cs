@@ -46,6 +46,7 @@ namespace SAS.Tasks.TaskStats
             this.statusMsg = new System.Windows.Forms.ToolStripStatusLabel();
             this.btnCreateReport = new System.Windows.Forms.Button();
             this.btnHelp = new System.Windows.Forms.Button();
+            this.btnRefresh = new System.Windows.Forms.Button();
             this.cmbServer = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.statStrip.SuspendLayout();
@@ -154,6 +155,13 @@ namespace SAS.Tasks.TaskStats
             this.btnHelp.UseVisualStyleBackColor = true;
             this.btnHelp.Click += new System.EventHandler(this.btnHelp_Click);
             // 
+            // btnRefresh
+            // 
+            resources.ApplyResources(this.btnRefresh, "btnRefresh");
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            // 
             // cmbServer
             // 
             resources.ApplyResources(this.cmbServer, "cmbServer");
@@ -173,6 +181,7 @@ namespace SAS.Tasks.TaskStats
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.label1);
             this.Controls.Add(this.cmbServer);
+            this.Controls.Add(this.btnRefresh);
             this.Controls.Add(this.btnHelp);
             this.Controls.Add(this.btnCreateReport);
             this.Controls.Add(this.statStrip);
@@ -211,6 +220,7 @@ namespace SAS.Tasks.TaskStats
         private System.Windows.Forms.Button btnCreateReport;
         private System.Windows.Forms.ColumnHeader chHasError;
         private System.Windows.Forms.Button btnHelp;
+        private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.ComboBox cmbServer;
         private System.Windows.Forms.Label label1;
     }
