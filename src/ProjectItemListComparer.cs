@@ -48,27 +48,26 @@ namespace SAS.Tasks.TaskStats
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
             // Typed columns read the Task stored in each row's Tag, so every row must carry one.
-            // Equal values give -1, never 0.
-            returnVal = (X.Runtime > Y.Runtime) ? 1 : -1;
+            returnVal = X.Runtime.CompareTo(Y.Runtime);
         }
         else if (col == 0)
         {
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
-            returnVal = (X.Ordinal > Y.Ordinal) ? 1 : -1;
+            returnVal = X.Ordinal.CompareTo(Y.Ordinal);
         }
         // DateModified and DateCreated
         else if (col == 5)
         {
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
-            returnVal = (X.DateModified > Y.DateModified) ? 1 : -1;
+            returnVal = X.DateModified.CompareTo(Y.DateModified);
         }
         else if (col == 6)
         {
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
-            returnVal = (X.DateCreated > Y.DateCreated) ? 1 : -1;
+            returnVal = X.DateCreated.CompareTo(Y.DateCreated);
         }
         // Descending order just flips the sign of the ascending result.
         if (order == SortOrder.Descending)

@@ -137,11 +137,11 @@ namespace SAS.Tasks.TaskStats
         {
             string result;
 
-            // Only the Hours part is used, so a run of 1 day 2 hours shows as "2h 0m 0s". Under
-            // one second shows "< 1s".
-            if (t.Hours > 0)
+            // Whole hours, so a run of 1 day 2 hours shows as "26h 0m 0s". Under one second shows
+            // "< 1s".
+            if (t.TotalHours >= 1)
             {
-                result = String.Format("{0}h {1}m {2}s",t.Hours,t.Minutes,t.Seconds);
+                result = String.Format("{0}h {1}m {2}s",(int)t.TotalHours,t.Minutes,t.Seconds);
             }
             else if (t.Minutes > 0)
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SAS.EG.ProjectElements;
 using SAS.Shared.AddIns;
@@ -99,6 +100,37 @@ namespace SAS.Tasks.TaskStats.Tests
       };
       Application.Idle += click;
       Assert.Equal(expected, new TaskStatsTask { Consumer = consumer }.Show(null));
+    }
+
+    [Fact]
+    public void RunTimeColumnWithEqualValuesSortsBothWays()
+    {
+      project = Of("Demo", Flow("Many", Enumerable.Range(0, 17)
+        .Select(i => Task("T" + i, TaskType.Code, i % 3 == 0 ? 5 : 0)).ToArray()));
+      using (TaskStatsTaskForm form = new TaskStatsTaskForm(consumer))
+      {
+        form.Show();
+        ListView list = Find<ListView>(form, "lbTasks");
+        MethodInfo columnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+        Func<double[]> runTimes = () => list.Items.Cast<ListViewItem>().Select(it => ((Task)it.Tag).Runtime.TotalSeconds).ToArray();
+
+        columnClick.Invoke(list, new object[] { new ColumnClickEventArgs(4) });
+        Assert.Equal(runTimes().OrderBy(t => t), runTimes());
+        columnClick.Invoke(list, new object[] { new ColumnClickEventArgs(4) });
+        Assert.Equal(runTimes().OrderByDescending(t => t), runTimes());
+      }
+    }
+
+    [Fact]
+    public void RunTimesOfADayOrMoreShowWholeHours()
+    {
+      project = Of("Demo", Flow("Long", Task("Nightly", TaskType.Code, 90000), Task("Check", TaskType.Code, 3600)));
+      using (TaskStatsTaskForm form = new TaskStatsTaskForm(consumer))
+      {
+        form.Show();
+        Assert.Equal("25h 0m 0s", Rows(form)[0][4]);
+        Assert.Equal("2 items displayed, total runtime: 26h 0m 0s", Status(form));
+      }
     }
   }
 }
