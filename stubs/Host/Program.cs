@@ -24,7 +24,12 @@ static class Program
     Load(path, reviewer, servers, ref assigned);
     SasServer.SetSasServers(servers);
 
-    TaskConsumer consumer = new TaskConsumer(reviewer, () => Load(path, reviewer, new List<string>(), ref assigned));
+    // A refresh reads the flows anew; the servers and the assigned server stay as they were at start.
+    TaskConsumer consumer = new TaskConsumer(reviewer, () =>
+    {
+      string ignored = null;
+      return Load(path, reviewer, new List<string>(), ref ignored);
+    });
     consumer.AssignedServer = assigned;
     TaskStatsTask task = new TaskStatsTask { Consumer = consumer };
 
