@@ -139,9 +139,11 @@ namespace SAS.Tasks.TaskStats
     /// </returns>
     public override ShowResult Show(IWin32Window Owner)
     {
-      TaskStatsTaskForm form = new TaskStatsTaskForm(Consumer);
-      if (DialogResult.OK == form.ShowDialog(Owner))
-        return ShowResult.OK;
+      using (TaskStatsTaskForm form = new TaskStatsTaskForm(Consumer))
+      {
+        if (DialogResult.OK == form.ShowDialog(Owner))
+          return ShowResult.OK;
+      }
 
       return ShowResult.Cancel;
     }

@@ -228,8 +228,8 @@ namespace SAS.Tasks.TaskStats
         // Display the help dialog
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            AboutDlg dlg = new AboutDlg("Project Reviewer");
-            dlg.ShowDialog(this);
+            using (AboutDlg dlg = new AboutDlg("Project Reviewer"))
+                dlg.ShowDialog(this);
         }
 
         // Handle server selected changed
