@@ -1,5 +1,4 @@
 using System;
-using SAS.Tasks.Toolkit.Helpers;
 using SAS.Tasks.Toolkit;
 using SAS.Tasks.Toolkit.Controls;
 using SAS.Tasks.Toolkit.Helpers;
