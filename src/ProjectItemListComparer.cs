@@ -11,59 +11,59 @@ namespace SAS.Tasks.TaskStats
   /// </summary>
   class ProjectItemListComparer : System.Collections.IComparer
   {
-    private int col;
+    private columnOrder col;
     private SortOrder order;
 
     public ProjectItemListComparer()
     {
-        col = 0;
+        col = columnOrder.Ordinal;
         order = SortOrder.Ascending;
     }
 
     public ProjectItemListComparer(int column, SortOrder order)
     {
-        col = column;
+        col = (columnOrder)column;
         this.order = order;
     }
     public int Compare(object x, object y)
     {
-        //cast the input objects to strings for base compare
+        //cast the input objects to list rows
         ListViewItem left = x as ListViewItem;
         ListViewItem right = y as ListViewItem;
         // A column outside 0 to 7 leaves this at -1, so such rows never compare equal.
         int returnVal = -1;
         // special handling for name and type
-        if (col == 1 || col == 3 || col == 7 || col == 2)
+        if (col == columnOrder.Name || col == columnOrder.User || col == columnOrder.HasError || col == columnOrder.Type)
         {
             // Text columns compare by their displayed strings; the culture-aware String.Compare
             // treats null as less than any text.
             returnVal = String.Compare(
-                left.SubItems[col].Text,
-                right.SubItems[col].Text);
+                left.SubItems[(int)col].Text,
+                right.SubItems[(int)col].Text);
         }
         // We want to compare other types (ordinal, time).
         // Extract tasks from the tag
-        else if (col == 4)
+        else if (col == columnOrder.Time)
         {
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
             // Typed columns read the Task stored in each row's Tag, so every row must carry one.
             returnVal = X.Runtime.CompareTo(Y.Runtime);
         }
-        else if (col == 0)
+        else if (col == columnOrder.Ordinal)
         {
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
             returnVal = X.Ordinal.CompareTo(Y.Ordinal);
         }
         // DateModified and DateCreated
-        else if (col == 5)
+        else if (col == columnOrder.ModifiedDate)
         {
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
             returnVal = X.DateModified.CompareTo(Y.DateModified);
         }
-        else if (col == 6)
+        else if (col == columnOrder.CreateDate)
         {
             Task X = left.Tag as Task;
             Task Y = right.Tag as Task;
