@@ -48,7 +48,7 @@ namespace SAS.Tasks.TaskStats
             this.btnHelp = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.cmbServer = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblServer = new System.Windows.Forms.Label();
             this.statStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -58,7 +58,7 @@ namespace SAS.Tasks.TaskStats
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.btnOK_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // lblTasks
             // 
@@ -168,18 +168,18 @@ namespace SAS.Tasks.TaskStats
             this.cmbServer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbServer.FormattingEnabled = true;
             this.cmbServer.Name = "cmbServer";
-            this.cmbServer.SelectedIndexChanged += new System.EventHandler(this.cmbSelected_ServerChanged);
+            this.cmbServer.SelectedIndexChanged += new System.EventHandler(this.cmbServer_SelectedIndexChanged);
             // 
-            // label1
+            // lblServer
             // 
-            resources.ApplyResources(this.label1, "label1");
-            this.label1.Name = "label1";
+            resources.ApplyResources(this.lblServer, "lblServer");
+            this.lblServer.Name = "lblServer";
             // 
             // TaskStatsTaskForm
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblServer);
             this.Controls.Add(this.cmbServer);
             this.Controls.Add(this.btnRefresh);
             this.Controls.Add(this.btnHelp);
@@ -222,6 +222,6 @@ namespace SAS.Tasks.TaskStats
         private System.Windows.Forms.Button btnHelp;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.ComboBox cmbServer;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblServer;
     }
 }

@@ -66,14 +66,14 @@ namespace SAS.Tasks.TaskStats
         {
             // Also runs when a flow is bound or reselected; the selected item is taken to be a
             // process flow.
-            var thisTask = cmbProcessFlows.SelectedItem as ISASProjectProcessFlow;
+            var selectedFlow = cmbProcessFlows.SelectedItem as ISASProjectProcessFlow;
             lbTasks.Items.Clear();
-            lblTasks.Text = String.Format("Tasks in \"{0}\"", thisTask.Name);
+            lblTasks.Text = String.Format("Tasks in \"{0}\"", selectedFlow.Name);
             
 
             // Get the list of tasks in this flow.  Remove
             // this task!
-            var allTasks = thisTask.GetTasks();
+            var allTasks = selectedFlow.GetTasks();
             // Hides this reviewer task from the list it is showing.
             if (allTasks.Contains(Consumer.GetThisTask()))
                 allTasks.Remove(Consumer.GetThisTask());
@@ -125,7 +125,7 @@ namespace SAS.Tasks.TaskStats
         }
 
         // Handle closing
-        private void btnOK_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             // Closing through this button counts as cancel, so no code is generated.
             DialogResult = DialogResult.Cancel;
@@ -213,7 +213,7 @@ namespace SAS.Tasks.TaskStats
             {
                 // A failed refresh closes the dialog as a cancel.
                 MessageBox.Show("Cannot refresh the content for this project.  Close this task and try again.");
-                btnOK_Click(null, null);
+                btnCancel_Click(null, null);
             }
         }
 
@@ -221,7 +221,7 @@ namespace SAS.Tasks.TaskStats
         private void btnCreateReport_Click(object sender, EventArgs e)
         {
             // OK makes Show return OK, and the host then asks for the generated code.
-            DialogResult = System.Windows.Forms.DialogResult.OK;
+            DialogResult = DialogResult.OK;
             Close();
         }
 
@@ -233,7 +233,7 @@ namespace SAS.Tasks.TaskStats
         }
 
         // Handle server selected changed
-        private void cmbSelected_ServerChanged(object sender, EventArgs e)
+        private void cmbServer_SelectedIndexChanged(object sender, EventArgs e)
         {
             SasServer s = cmbServer.SelectedItem as SasServer;
             if (s != null)
