@@ -171,9 +171,8 @@ namespace SAS.Tasks.TaskStats
       StringBuilder tasks = new StringBuilder();
 
       ISASProject currentProject = Consumer.GetProject();
-      var allFlows = currentProject.ProcessFlows;
       // Builds one datalines record per task across every flow in the project.
-      foreach (var flow in allFlows)
+      foreach (var flow in currentProject.ProcessFlows)
       {
         var allTasks = flow.GetTasks();
         // Excludes this reviewer task so it does not report on itself.

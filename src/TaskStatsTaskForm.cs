@@ -49,11 +49,10 @@ namespace SAS.Tasks.TaskStats
             this.Text = String.Format("Task metrics for {0}", currentProject.Name);
 
             // Process flows
-            var processFlows = currentProject.ProcessFlows;
             cmbProcessFlows.DisplayMember = "Name";
 
             // Binding the data source fires the flow change handler, which fills the task list.
-            cmbProcessFlows.DataSource = processFlows;
+            cmbProcessFlows.DataSource = currentProject.ProcessFlows;
 
             // Assumes the project has at least one flow; with none, setting index 0 throws.
             cmbProcessFlows.SelectedIndex = 0;
